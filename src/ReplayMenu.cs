@@ -39,7 +39,8 @@ namespace ReplayMenu
         private string TextFieldLoadReplay = "";
         private void Update()
         {
-            if (Input.GetKeyUp(KeyCode.M))
+            // While a name field is open, M is typed text.
+            if (Input.GetKeyUp(KeyCode.M) && !this.editLoadReplay && !this.editAddReplay)
             {
                 this.menuToggle = !this.menuToggle;
                 // Flips the cursor rather than setting it. While the menu is open, OnGUI forces

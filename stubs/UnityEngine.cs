@@ -12,8 +12,7 @@ namespace UnityEngine
         public static List<string> Drawn = new List<string>();
         public static string KeyUp, Click, Typed;
 
-        // Calls Update, then OnGUI, on each live component as the engine does, then spends the
-        // frame's input.
+        // Calls Update, then OnGUI, as the engine does, then spends the frame's input.
         public static void Frame()
         {
             Engine.Drawn.Clear();
@@ -35,7 +34,7 @@ namespace UnityEngine
             return Engine.Live.Find(component => component is T) as T;
         }
 
-        // There is only one scene here, so there is no load to keep the object from.
+        // Only one scene here, so no load to keep the object from.
         public static void DontDestroyOnLoad(Object target)
         {
         }

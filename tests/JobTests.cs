@@ -9,8 +9,8 @@ public class JobTests
     [InlineData("load\nunload\nkey M", "Creating ReplayMenu", "ReplayMenu already exists", "Unload called but ReplayMenu is not being removed", "[Toggle UI]")]
     [InlineData("key M\nkey M", "[Toggle UI] [Load Replay] [Add Replay] cursor shown\ncursor hidden\n")]
     [InlineData("key M\nclick Toggle UI", "\nToggleUI\n")]
-    [InlineData("key M\nclick Load Replay\ntype run1\nclick Load", "LoadReplay \"run1\"", "<run1>")]
-    [InlineData("key M\nclick Add Replay\nclick Add", "AddReplay \"\"")]
+    [InlineData("key M\nclick Load Replay\ntype run1\nkey M\nclick Load", "LoadReplay \"run1\"", "<run1>")]
+    [InlineData("key M\nclick Add Replay\nkey M\nclick Add", "AddReplay \"\"")]
     public void EachJobRunsThroughTheMenu(string input, params string[] expected)
     {
         Engine.Live.Clear();
