@@ -9,8 +9,7 @@ namespace ReplayMenu
         {
             // Guards against a second menu if Load runs again. Only active objects are found, so
             // an inactive Replay would not block a new one.
-            bool flag = UnityEngine.Object.FindObjectOfType<Replay>() != null;
-            if (flag)
+            if (UnityEngine.Object.FindObjectOfType<Replay>() != null)
             {
                 Debug.Log("ReplayMenu already exists");
             }
